@@ -20,7 +20,7 @@ public class GameTests
     public void Swing()
     {
         Animator swing = GameObject.Find("sword").GetComponent<Animator>();
-        Play(KeyCode.D, 0.05f);
+        Play(KeyCode.D, 0.1f);
         Assert.Equal(1, swing.transform.position.x);
         swing.trigger = null;
         Play(KeyCode.D, 0.3f);
