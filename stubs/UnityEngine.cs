@@ -53,7 +53,7 @@ public class Object
     {
         GameObject copy = new(original.name) { tag = original.tag };
         copy.transform.position = position;
-        copy.components.AddRange(original.components.Skip(1).Select(c => (Component)c.MemberwiseClone()));
+        copy.components.AddRange(original.components.Where(c => c != original.transform).Select(c => (Component)c.MemberwiseClone()));
         copy.components.ForEach(c => c.gameObject = copy);
         foreach (Transform child in original.transform.children)
         {

@@ -11,7 +11,7 @@ public class GameTests
     {
         Random.InitState(1);
         Time.timeScale = 1;
-        Sahne1.Load();
+        Load();
     }
 
     static string Score => GameObject.Find("score").GetComponent<TextMeshProUGUI>().text;
