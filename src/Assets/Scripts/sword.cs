@@ -3,49 +3,49 @@ using UnityEngine;
 public class sword : MonoBehaviour
 {
     public Animator swordAnimator;
-    bool push0, push1, push2;
+    bool pushLeft, pushRight, pushUp;
     float timer;
     void Update()
     {
-        if (Input.GetKeyDown(KeyCode.A) && push0==false)
+        if (Input.GetKeyDown(KeyCode.A) && pushLeft==false)
         {
             swordAnimator.SetTrigger("left");
-            push0 = true;
+            pushLeft = true;
         }
-        else if(push0)
+        else if(pushLeft)
         {
             timer += Time.deltaTime;
             if (timer>0.2)
             {
-                push0 = false;
+                pushLeft = false;
                 timer = 0;
             }
         }
-        if (Input.GetKeyDown(KeyCode.D) && push1 == false)
+        if (Input.GetKeyDown(KeyCode.D) && pushRight == false)
         {
             swordAnimator.SetTrigger("right");
-            push1 = true;
+            pushRight = true;
         }
-        else if(push1)
+        else if(pushRight)
         {
             timer += Time.deltaTime;
             if (timer>0.2)
             {
-                push1 = false;
+                pushRight = false;
                 timer = 0;
             }
         }
-        if (Input.GetKeyDown(KeyCode.W) && push2 == false)
+        if (Input.GetKeyDown(KeyCode.W) && pushUp == false)
         {
             swordAnimator.SetTrigger("up");
-            push2 = true;
+            pushUp = true;
         }
-        else if (push2)
+        else if (pushUp)
         {
             timer += Time.deltaTime;
             if (timer > 0.2)
             {
-                push2 = false;
+                pushUp = false;
                 timer = 0;
             }
         }
