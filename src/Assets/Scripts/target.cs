@@ -5,7 +5,7 @@ public class target : MonoBehaviour
 {
     bool destroy;
     float timer;
-    float timer1;
+    float lifeTimer;
     public float speed;
     public GameObject effect;
     public AudioClip[] clips;
@@ -21,8 +21,8 @@ public class target : MonoBehaviour
                 Destroy(gameObject);
             }
         }
-        timer1 += Time.deltaTime;
-        if (timer1>10)
+        lifeTimer += Time.deltaTime;
+        if (lifeTimer>10)
         {
             Destroy(gameObject);
         }
