@@ -8,7 +8,6 @@ public class targetsphere : MonoBehaviour
     public GameObject exp;
     public float speed;
     float timer;
-    ColorAdjustments cA;
     private ColorAdjustments colorAdjustments;
     public AudioClip clip;
     private void Awake()
@@ -34,9 +33,8 @@ public class targetsphere : MonoBehaviour
             GameObject.Find("Text").GetComponent<Animator>().SetTrigger("point");
             other.GetComponent<AudioSource>().PlayOneShot(clip, 0.4f);
             Destroy(gameObject);
-            if (GameObject.FindGameObjectWithTag("volume").GetComponent<Volume>().profile.TryGet<ColorAdjustments>(out cA))
+            if (GameObject.FindGameObjectWithTag("volume").GetComponent<Volume>().profile.TryGet<ColorAdjustments>(out colorAdjustments))
             {
-                colorAdjustments = cA;
                 colorAdjustments.hueShift.overrideState = true;
                 colorAdjustments.hueShift.value = Random.Range(-180, 180);
             }
